@@ -36,10 +36,10 @@ internal static uint __exit_list_size_app_domain;
 /// is empty.
 /// </summary>
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+internal static unsafe void* __onexitbegin_app_domain;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static unsafe delegate*<void>* __onexitend_app_domain;
+internal static unsafe void* __onexitend_app_domain;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
 internal static unsafe void* appDomainToken;
@@ -54,28 +54,22 @@ internal static int appDomainTokenCount;
 /// <summary>
 /// The reason values used in this file are 1 for attach and 0 for detach.
 /// </summary>
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-public static extern unsafe int InternalDllMain(HINSTANCE__* instance, uint reason, void* reserved
+public static unsafe partial int InternalDllMain(HINSTANCE__* instance, uint reason, void* reserved
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern int AfxIsModuleDll();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+public static partial int AfxIsModuleDll();
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe HINSTANCE__* AfxGetInstanceHandleHelper();
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+public static unsafe partial HINSTANCE__* AfxGetInstanceHandleHelper();
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-public static extern unsafe int RawDllMain(HINSTANCE__* instance, uint reason, void* reserved
+public static unsafe partial int RawDllMain(HINSTANCE__* instance, uint reason, void* reserved
 );
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 public static extern unsafe void* _getFiberPtrId();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -83,42 +77,36 @@ public static extern void _amsg_exit(int code);
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 public static extern void __security_init_cookie();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern void Sleep(uint milliseconds);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern void ThrowModuleLoadException(string message, System.Exception inner);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+public static partial void ThrowModuleLoadException(string message, System.Exception inner);
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern void ThrowModuleLoadException(string message);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern void RaiseModuleError();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern void ThrowNestedModuleException(System.Exception outer, System.Exception inner);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+public static partial void ThrowNestedModuleException(System.Exception outer, System.Exception inner);
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern void RegisterDomainUnload(System.EventHandler handler);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+public static partial void RegisterDomainUnload(System.EventHandler handler);
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern void _cexit();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -126,379 +114,373 @@ public static extern void terminate();
 /// <summary>
 /// A pointer encoded here is usable only after _decode_pointer has turned it back.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* _encode_pointer(void* pointer
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* _decode_pointer(void* pointer
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* _encoded_null();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int InitApplication(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe HINSTANCE__* LoadAppLangResourceDLL(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void WinHelp(CWinApp* app, uint data, uint command);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void HtmlHelp(CWinApp* app, uint data, uint command);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void WinHelpInternal(CWinApp* app, uint data, uint command);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ProcessCommand(CWinApp* app, sbyte* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DoWaitCursor(CWinApp* app, int mode);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int DoMessageBox(CWinApp* app, sbyte* prompt, uint type, uint helpId);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ExitInstance(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int SaveAllModified(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void AddToRecentFileList(CWinApp* app, sbyte* path);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe CDocument* OpenDocumentFile(CWinApp* app, sbyte* path);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int Run(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int RestartInstance(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void UnregisterApp(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DeleteThread(CWinThread* thread);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe CWnd* GetMainWnd(CWinThread* thread);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ProcessMessageFilter(CWinThread* thread, int code, tagMSG* message);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ProcessWndProcException(CWinApp* app, CException* exception, tagMSG* message);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int RegisterApp(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int IsIdleMessage(CWinThread* thread, tagMSG* message);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int OnIdle(CWinApp* app, int count);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int PumpMessage(CWinThread* thread);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int PreTranslateMessage(CWinThread* thread, tagMSG* message);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int SupportsRestartManager(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe IConnectionPoint* GetConnectionHook(CCmdTarget* target, _GUID* iid);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int GetExtraConnectionPoints(CCmdTarget* target, CPtrArray* points);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe IUnknown* GetInterfaceHook(CCmdTarget* target, void* iid);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int IsEventSource(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_EVENTSINKMAP* GetEventSinkMap(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_INTERFACEMAP* GetInterfaceMap(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_CONNECTIONMAP* GetConnectionMap(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_DISPMAP* GetDispatchMap(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_OLECMDMAP* GetCommandMap(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int GetTypeLib(CCmdTarget* target, uint locale, ITypeLib** typeLib);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe CTypeLibCache* GetTypeLibCache(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe uint GetTypeInfoCount(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int GetDispatchIID(CCmdTarget* target, _GUID* iid);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int IsInvokeAllowed(CCmdTarget* target, int dispId);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void OnFinalRelease(CCmdTarget* target);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int OnCmdMsg(CCmdTarget* target, uint id, int code, void* extra, AFX_CMDHANDLERINFO* handlerInfo);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe CRuntimeClass* GetRuntimeClass(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe int WinAppInitInstance(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+public static unsafe partial int WinAppInitInstance(CWinApp* app);
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DeleteArray(void* pointer
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void delete(void* pointer
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe void DestroyWinApp(CWinApp* app);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
-[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+public static unsafe partial void DestroyWinApp(CWinApp* app);
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe CWinApp* ConstructWinApp(CWinApp* app, sbyte* appName);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+public static unsafe partial CWinApp* ConstructWinApp(CWinApp* app, sbyte* appName);
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe AFX_MSGMAP* GetThisMessageMap();
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe ATL.aq* ConstructText(ATL.aq* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DestroyText(ATL.aq* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe position* ConstructPosition(position* point);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe position* ConstructPosition(position* point, double x, double y, double z);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe position* ConstructPosition(position* point, position* source);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe double* PositionX(position* point);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe double* PositionY(position* point);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void SetX(position* point, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void SetY(position* point, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void SetZ(position* point, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Node* ConstructNode(LB_Node* node);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* NodeData(LB_Node* node);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Node* ListHead(LB_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void ClearList(LB_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ListCount(LB_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 public static extern unsafe bool RemoveFromList(LB_List* list, void* item
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Pt_Node* NextPoint(LB_Pt_Node* node);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Pt_List* ConstructPointList(LB_Pt_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Pt_Node* FirstPoint(LB_Pt_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Pt_Node* LastPoint(LB_Pt_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void AppendPoint(LB_Pt_List* list, position* point);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -510,27 +492,27 @@ public static extern unsafe int PointCount(LB_Pt_List* list);
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 public static extern unsafe void* DestroyPointList(LB_Pt_List* list, uint flags
 );
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Loop_Node* NextLoopNode(LB_Loop_Node* node);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Loop_Node* FirstLoopNode(LB_Loop* loop);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int FindChar(ATL.aq* text, sbyte ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void ResetBoard(LW_Board* board);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -538,87 +520,87 @@ public static extern unsafe void GetBoundary(LW_Board* board, double* minX, doub
 /// <summary>
 /// Returns 0 when the path is accessible in the given mode and -1 otherwise.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int _access(sbyte* path, int mode);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ProcessBoard(LW_Board* board);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void SetOneSideMode(LW_Board* board, LW_ONE_SIDE_SETTING mode);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void GenerateSide(LW_Board* board, int side);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LW_Slot* NextSlot(LW_Slot* slot);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DestroyHoleMembers(LW_Hole* hole);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int AdjustMinX(LW_Board* board, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int AdjustMinY(LW_Board* board, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int AdjustMaxX(LW_Board* board, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int AdjustMaxY(LW_Board* board, double value);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LW_Hole* NextHole(LW_Hole* hole);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void ReleasePointList(LB_Pt_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_Node* NextInList(LB_List* list, LB_Node* node);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe double VectorLength(vector* v);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void SetBoundary(LW_Board* board, double minX, double minY, double maxX, double maxY);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe sbyte* GetBuffer(ATL.at* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -627,17 +609,17 @@ public static extern unsafe ATL.aq* AssignText(ATL.aq* text, ATL.aq* source);
 /// Returns 0 for text that does not start with a number, so "0" and unparseable text cannot be told
 /// apart.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int atoi(sbyte* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe ATL.aq* ConstructText(ATL.aq* text, sbyte* source);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -645,12 +627,12 @@ public static extern unsafe void GenerateBoard(LW_Board* board);
 /// <summary>
 /// size counts the terminator. A source that does not fit is an error and is not truncated.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int strcpy_s(sbyte* destination, uint size, sbyte* source);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -658,7 +640,7 @@ public static extern unsafe LW_Board* ConstructBoard(LW_Board* board);
 /// <summary>
 /// Like atoi, gives 0.0 for text with no leading number. It reads only as far as the number runs.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -668,17 +650,17 @@ public static extern unsafe double atof(sbyte* text);
 /// Another strtok call in between, even on a different string, loses that position. It also writes
 /// terminators into the text it scans.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe sbyte* strtok(sbyte* text, sbyte* delimiters);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int GetLength(ATL.at* text);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -686,67 +668,67 @@ public static extern unsafe ATL.aq* AssignText(ATL.aq* text, sbyte* source);
 /// <summary>
 /// Passing 0 as the output length returns the size needed and writes nothing.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int WideCharToMultiByte(uint codePage, uint flags, char* wideText, int wideLength, sbyte* multiByteText, int multiByteLength, sbyte* defaultChar, int* usedDefaultChar);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int MultiByteToWideChar(uint codePage, uint flags, sbyte* multiByteText, int multiByteLength, char* wideText, int wideLength);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* @new(uint size);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void AddPointToLoop(LB_Loop* loop, position* point, int flags);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void DestroyList(LB_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe LB_List* ConstructList(LB_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* AllocateMemory(uint size);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe position* OffsetPosition(position* result, position* point, vector* offset);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe unit_vector* ConstructUnitVector(unit_vector* v, double x, double y, double z);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe vector* ScaleVector(vector* result, vector* v, double factor);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void ClearPointList(LB_Pt_List* list);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe vector* SubtractPositions(vector* result, position* first, position* second);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -755,7 +737,7 @@ public static extern unsafe double VectorNorm(vector* v);
 /// Compares within tolerance, not exactly, so points that differ by less than the tolerance count
 /// as the same.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -764,17 +746,17 @@ public static extern unsafe bool same_point(position* first, position* second, d
 /// <summary>
 /// Unlike memcpy, memmove handles overlapping source and destination.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe void* memmove(void* destination, void* source, uint count);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int fclose(_iobuf* file);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -783,12 +765,12 @@ public static extern unsafe int fseek(_iobuf* file, int offset, int origin);
 /// Returns -1 on failure, so a file size taken from it must be checked before it is used to
 /// allocate.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int ftell(_iobuf* file);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -797,7 +779,7 @@ public static extern int _purecall();
 /// Returns the number of complete items read, which can be fewer than count at end of file or on
 /// error.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -806,12 +788,12 @@ public static extern unsafe uint fread(void* buffer, uint size, uint count, _iob
 /// Returns 0 on success and sets *file. When it fails *file is null and must not be passed to fread
 /// or fclose.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe int fopen_s(_iobuf** file, sbyte* path, sbyte* mode);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
@@ -820,32 +802,32 @@ public static extern unsafe int _vsnprintf_s(sbyte* buffer, uint size, uint coun
 /// These character tests expect values in the unsigned char range or EOF. Text bytes should be
 /// widened through byte, as IsWhiteSpace does.
 /// </summary>
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern int isalpha(int ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern int tolower(int ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern int isalnum(int ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern unsafe sbyte* strchr(sbyte* text, int ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
 public static extern int isspace(int ch);
-[System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+[System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 

@@ -14,6 +14,6 @@ internal struct position
 	[SpecialName]
 	public static unsafe void Copy(position* c, position* p)
 	{
-		Module1.vs(c, p);
+		Module1.ConstructPosition(c, p);
 	}
 }

@@ -1,0 +1,278 @@
+// Stand-in for the C runtime's start and exit of a mixed module: the module initializer, the
+// stages of loading, the initializer lists, the exit lists and the app-domain token's handle.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace b
+{
+	internal static class Progress
+	{
+		internal enum State
+		{
+			NotStarted
+		}
+	}
+
+	/// <summary>
+	/// The start's state: its first field is the error-message root.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[DebugInfoInPDB]
+	[MiscellaneousBits(64)]
+	[NativeCppClass]
+	internal struct LanguageSupport
+	{
+	}
+
+	/// <summary>
+	/// Names this module for GetModuleHandle.
+	/// </summary>
+	internal static class ThisModule
+	{
+	}
+
+	/// <summary>
+	/// Thrown when the module fails to load. A failed cleanup after a failed load also carries the
+	/// exception that the cleanup threw.
+	/// </summary>
+	internal class ModuleLoadException : System.Exception
+	{
+		internal readonly System.Exception CleanupException;
+
+		internal ModuleLoadException(string message, System.Exception inner, System.Exception cleanupException = null)
+			: base(message, inner)
+		{
+			CleanupException = cleanupException;
+		}
+	}
+}
+
+/// <summary>
+/// A GCHandle's value in 4 bytes; the handle's target is the error message.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+[DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[NativeCppClass]
+internal struct e
+{
+}
+
+internal enum __enative_startup_state
+{
+	__uninitialized,
+	__initializing,
+	__initialized
+}
+
+internal partial class Module1 {
+/// <summary>
+/// The initializer lists: native, per process, and per app domain.
+/// </summary>
+internal static readonly System.Action[] nativeInitializers = { InitSecurityCookie };
+
+internal static readonly System.Action[] processInitializers = { () => _initatexit_m(), InitializeTheApp, InitializePostDllMain, AttachRawDllMain };
+
+internal static readonly System.Action[] appDomainInitializers = {
+  () => _initatexit_app_domain(), ResetUnloadHandling, ResetUnloadStarted, ResetFinalizingOnUnload, ResetAppDomainProgress,
+  ResetStartupProgress, ResetShutdownProgress, ResetUnloadingProgress, MarkClose, MarkEnd
+};
+
+/// <summary>
+/// ct: the per-process start has run; cv: the native start has run; cz: _cexit is owed; cw: the
+/// users of the module.
+/// </summary>
+internal static bool ct;
+
+internal static bool cv;
+
+internal static bool cz;
+
+internal static int cw;
+
+/// <summary>
+/// The process exit list: df and dg, its encoded begin and end, and de, its block's size in 4-byte
+/// slots. Mono cannot load a pointer to a function pointer, so the exit lists are void* here.
+/// </summary>
+internal static uint de;
+
+internal static unsafe void* df;
+
+internal static unsafe void* dg;
+
+/// <summary>
+/// uint.MaxValue: no reason recorded.
+/// </summary>
+internal static uint __native_dllmain_reason = uint.MaxValue;
+
+internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+internal static __enative_startup_state __native_startup_state;
+
+[DllImport("ProgramNative", EntryPoint = "__security_init_cookie")]
+internal static extern void InitSecurityCookie();
+
+/// <summary>
+/// The module initializer.
+/// </summary>
+static unsafe Module1() {
+  b.LanguageSupport state;
+  ConstructState(&state);
+  try {
+    StartInitialization(&state);
+  } finally {
+    DestructState(&state);
+  }
+}
+
+internal static unsafe void np(b.LanguageSupport* self) {
+  if (!CanInitializeManaged()) {
+    throw new System.InvalidOperationException("Managed code cannot be initialized under the loader lock.");
+  }
+  if (System.AppDomain.CurrentDomain.IsDefaultAppDomain()) {
+    FailDefaultDomainInit(self);
+  }
+  SetErrorString((e*)self, "The C++ module failed to load during appdomain initialization.\n");
+  foreach (System.Action initializer in appDomainInitializers) {
+    initializer();
+  }
+  HookupDomainEvents(self);
+  unloadHandlingEnabled = 1;
+}
+
+internal static void nb() {
+  if (NeedsInitialization()) {
+    if (mz()) {
+      __native_startup_state = __enative_startup_state.__initializing;
+      foreach (System.Action initializer in nativeInitializers) {
+        initializer();
+      }
+      __native_startup_state = __enative_startup_state.__initialized;
+      cv = true;
+      cz = true;
+    }
+    if (my()) {
+      foreach (System.Action initializer in processInitializers) {
+        initializer();
+      }
+      ct = true;
+    }
+  }
+}
+
+internal static bool my() {
+  return processInitializers.Length != 0;
+}
+
+internal static bool mz() {
+  return nativeInitializers.Length != 0;
+}
+
+internal static unsafe void ns() {
+  if (ct || cv) {
+    OnProcessExit(null);
+  }
+}
+
+/// <summary>
+/// Appends f to the process exit list, doubling the block when it is full.
+/// </summary>
+internal static unsafe void _atexit_m(delegate*<void> f) {
+  bool locked = LockAppDomainTokenIfExists();
+  try {
+    void** begin = (void**)_decode_pointer(df);
+    long count = (void**)_decode_pointer(dg) - begin;
+    if (count * sizeof(void*) >= de * 4L) {
+      de *= 2u;
+      begin = (void**)Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(de * 4L)).ToPointer();
+    }
+    begin[count] = f;
+    df = _encode_pointer(begin);
+    dg = _encode_pointer(begin + count + 1);
+  } finally {
+    if (locked) {
+      UnlockAppDomainTokenIfExists();
+    }
+  }
+}
+
+internal static unsafe void _exit_callback() {
+  if (de != 0u) {
+    de = 0u;
+    RunExitList(ref df, ref dg);
+  }
+}
+
+internal static unsafe void _app_exit_callback() {
+  if (__exit_list_size_app_domain != 0u) {
+    __exit_list_size_app_domain = 0u;
+    RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+  }
+}
+
+/// <summary>
+/// Runs the list last-registered first, frees its block, empties it and gives back the count that
+/// its _initatexit took.
+/// </summary>
+internal static unsafe void RunExitList(ref void* encodedBegin, ref void* encodedEnd) {
+  void** begin = (void**)_decode_pointer(encodedBegin);
+  void** end = (void**)_decode_pointer(encodedEnd);
+  encodedBegin = null;
+  encodedEnd = null;
+  while (end > begin) {
+    end--;
+    ((delegate*<void>)*end)();
+  }
+  Marshal.FreeHGlobal((System.IntPtr)begin);
+  DecrementAppDomainTokenCount();
+}
+
+internal static object of() {
+  System.ValueType handle = GetAppDomainToken();
+  return handle == null ? null : ((GCHandle)handle).Target;
+}
+
+internal static unsafe void oe(object token) {
+  if (appDomainToken == null) {
+    appDomainToken = GCHandle.ToIntPtr(GCHandle.Alloc(token)).ToPointer();
+  } else {
+    GCHandle handle = GCHandle.FromIntPtr((System.IntPtr)appDomainToken);
+    handle.Target = token;
+  }
+}
+
+internal static unsafe void og() {
+  GCHandle.FromIntPtr((System.IntPtr)appDomainToken).Free();
+  appDomainToken = null;
+}
+
+public static partial void ThrowModuleLoadException(string message, System.Exception inner) {
+  throw new b.ModuleLoadException(message, inner);
+}
+
+public static partial void ThrowNestedModuleException(System.Exception outer, System.Exception inner) {
+  throw new b.ModuleLoadException("The cleanup after the C++ module failed to load failed too.\n", outer, inner);
+}
+
+public static partial void RegisterDomainUnload(System.EventHandler handler) {
+  System.AppDomain.CurrentDomain.DomainUnload += handler;
+  System.AppDomain.CurrentDomain.ProcessExit += handler;
+}
+}
+
+[StructLayout(LayoutKind.Sequential)]
+[DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[NativeCppClass]
+internal struct _iobuf
+{
+}
+
+[StructLayout(LayoutKind.Sequential)]
+[DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[NativeCppClass]
+internal struct _EXCEPTION_POINTERS
+{
+}
