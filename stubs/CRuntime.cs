@@ -110,6 +110,9 @@ internal static uint __native_vcclrit_reason = uint.MaxValue;
 
 internal static __enative_startup_state __native_startup_state;
 
+/// <summary>
+/// The native list's initializer: chooses the secret that _encode_pointer uses.
+/// </summary>
 [DllImport("ProgramNative", EntryPoint = "__security_init_cookie")]
 internal static extern void InitSecurityCookie();
 

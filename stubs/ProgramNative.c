@@ -97,27 +97,32 @@ position *ConstructPosition(position *point, const position *source)
 }
 
 /* The geometry library's lists. A point list's nodes hold their position 8 bytes in; a loop's nodes
- * also hold the point's flags. */
+ * also hold the point's flags. Every node starts with its link to the next. */
+typedef struct listed { struct listed *next; } listed;
+typedef struct { listed *first, *last; } list;
 typedef struct LB_Pt_Node { struct LB_Pt_Node *next; position point; } LB_Pt_Node;
-typedef struct { LB_Pt_Node *first, *last; } LB_Pt_List;
 typedef struct LB_Loop_Node { struct LB_Loop_Node *next; position point; int flags; } LB_Loop_Node;
-typedef struct { LB_Loop_Node *first, *last; } LB_Loop;
-typedef struct { LB_Pt_List outline; } LW_Hole;
+typedef struct { list outline; } LW_Hole;
 
-void AppendPoint(LB_Pt_List *list, const position *point)
+static void append(list *to, void *added)
+{
+	if (to->last)
+		to->last->next = added;
+	else
+		to->first = added;
+	to->last = added;
+}
+
+void AppendPoint(list *points, const position *point)
 {
 	LB_Pt_Node *node = new(sizeof *node);
 	node->point = *point;
-	if (list->last)
-		list->last->next = node;
-	else
-		list->first = node;
-	list->last = node;
+	append(points, node);
 }
 
-LB_Pt_Node *FirstPoint(LB_Pt_List *list)
+LB_Pt_Node *FirstPoint(list *points)
 {
-	return list->first;
+	return (LB_Pt_Node *)points->first;
 }
 
 LB_Pt_Node *NextPoint(LB_Pt_Node *node)
@@ -125,21 +130,17 @@ LB_Pt_Node *NextPoint(LB_Pt_Node *node)
 	return node->next;
 }
 
-void AddPointToLoop(LB_Loop *loop, const position *point, int flags)
+void AddPointToLoop(list *loop, const position *point, int flags)
 {
 	LB_Loop_Node *node = new(sizeof *node);
 	node->point = *point;
 	node->flags = flags;
-	if (loop->last)
-		loop->last->next = node;
-	else
-		loop->first = node;
-	loop->last = node;
+	append(loop, node);
 }
 
-LB_Loop_Node *FirstLoopNode(LB_Loop *loop)
+LB_Loop_Node *FirstLoopNode(list *loop)
 {
-	return loop->first;
+	return (LB_Loop_Node *)loop->first;
 }
 
 LB_Loop_Node *NextLoopNode(LB_Loop_Node *node)
@@ -149,11 +150,11 @@ LB_Loop_Node *NextLoopNode(LB_Loop_Node *node)
 
 void DestroyHoleMembers(LW_Hole *hole)
 {
-	LB_Pt_Node *node = hole->outline.first;
-	while (node) {
-		LB_Pt_Node *next = node->next;
-		delete(node);
-		node = next;
+	listed *each = hole->outline.first;
+	while (each) {
+		listed *next = each->next;
+		delete(each);
+		each = next;
 	}
 	hole->outline.first = hole->outline.last = NULL;
 }
