@@ -209,7 +209,7 @@ internal static unsafe void qp(TiXmlAttribute* self) {
 }
 
 /// <summary>
-/// Prints name="value" to cfile.
+/// Prints name="value" to cfile. The DLL passes 0 for str, the output string, so it is not used.
 /// </summary>
 internal static unsafe void qn(TiXmlAttribute* self, _iobuf* cfile, int depth, int str) {
   sbyte* equals = stackalloc sbyte[] { (sbyte)'=', (sbyte)'"', 0 };
