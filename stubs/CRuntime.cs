@@ -236,13 +236,11 @@ internal static object of() {
   return handle == null ? null : ((GCHandle)handle).Target;
 }
 
+/// <summary>
+/// Keeps token in a new GCHandle: its one caller has cleared appDomainToken first.
+/// </summary>
 internal static unsafe void oe(object token) {
-  if (appDomainToken == null) {
-    appDomainToken = GCHandle.ToIntPtr(GCHandle.Alloc(token)).ToPointer();
-  } else {
-    GCHandle handle = GCHandle.FromIntPtr((System.IntPtr)appDomainToken);
-    handle.Target = token;
-  }
+  appDomainToken = GCHandle.ToIntPtr(GCHandle.Alloc(token)).ToPointer();
 }
 
 internal static unsafe void og() {
