@@ -125,6 +125,9 @@ internal static extern unsafe int strcmp(sbyte* first, sbyte* second);
 [DllImport("ProgramNative")]
 internal static extern unsafe int fputs(sbyte* text, _iobuf* file);
 
+[DllImport("ProgramNative")]
+internal static extern unsafe int fputc(int ch, _iobuf* file);
+
 /// <summary>
 /// The 4-byte pointer field at offset in self, and its setter.
 /// </summary>
@@ -209,14 +212,24 @@ internal static unsafe void qp(TiXmlAttribute* self) {
 }
 
 /// <summary>
-/// Prints name="value" to cfile. The DLL passes 0 for str, the output string, so it is not used.
+/// Prints name="value" to cfile, with the characters that XML reserves written as entities. The DLL
+/// passes 0 for str, the output string, so it is not used.
 /// </summary>
 internal static unsafe void qn(TiXmlAttribute* self, _iobuf* cfile, int depth, int str) {
   sbyte* equals = stackalloc sbyte[] { (sbyte)'=', (sbyte)'"', 0 };
-  fputs(Text(self, 20), cfile);
+  PutEncoded(Text(self, 20), cfile);
   fputs(equals, cfile);
-  fputs(Text(self, 24), cfile);
+  PutEncoded(Text(self, 24), cfile);
   fputs(equals + 1, cfile);
+}
+
+internal static unsafe void PutEncoded(sbyte* text, _iobuf* cfile) {
+  for (; *text != 0; text++) {
+    int reserved = "&<>\"'".IndexOf((char)*text);
+    foreach (char ch in reserved < 0 ? ((char)(byte)*text).ToString() : new[] { "&amp;", "&lt;", "&gt;", "&quot;", "&apos;" }[reserved]) {
+      fputc(ch, cfile);
+    }
+  }
 }
 
 /// <summary>

@@ -110,11 +110,14 @@ public unsafe class XmlTests
 	{
 		TiXmlElement* element = Element("hole");
 		Module1.SetAttribute(element, Text("depth"), Text("3"));
+		Module1.SetAttribute(element, Text("note"), Text("R&D 'A' \"<1>\""));
 		string path = System.IO.Path.GetTempFileName();
 		_iobuf* file = fopen(path, "w");
-		Module1.Print((TiXmlAttribute*)Module1.Link((void*)((nint)element + 44), 32), file, 0);
+		var depth = (TiXmlAttribute*)Module1.Link((void*)((nint)element + 44), 32);
+		Module1.Print(depth, file, 0);
+		Module1.Print((TiXmlAttribute*)Module1.Link(depth, 32), file, 0);
 		Module1.fclose(file);
-		Assert.Equal("depth=\"3\"", System.IO.File.ReadAllText(path));
+		Assert.Equal("depth=\"3\"note=\"R&amp;D &apos;A&apos; &quot;&lt;1&gt;&quot;\"", System.IO.File.ReadAllText(path));
 	}
 
 	[Fact]
