@@ -226,7 +226,11 @@ internal static unsafe void qn(TiXmlAttribute* self, _iobuf* cfile, int depth, i
 internal static unsafe void PutEncoded(sbyte* text, _iobuf* cfile) {
   for (; *text != 0; text++) {
     int reserved = "&<>\"'".IndexOf((char)*text);
-    foreach (char ch in reserved < 0 ? ((char)(byte)*text).ToString() : new[] { "&amp;", "&lt;", "&gt;", "&quot;", "&apos;" }[reserved]) {
+    if (reserved < 0) {
+      fputc((byte)*text, cfile);
+      continue;
+    }
+    foreach (char ch in new[] { "&amp;", "&lt;", "&gt;", "&quot;", "&apos;" }[reserved]) {
       fputc(ch, cfile);
     }
   }
