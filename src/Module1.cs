@@ -7,22 +7,22 @@ internal partial class Module1 {
 internal static int unloadStarted;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static b.Progress.State unloadingProgress;
+internal static CrtImplementationDetails.Progress.State unloadingProgress;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
 internal static bool finalizingOnUnload;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static b.Progress.State startupProgress;
+internal static CrtImplementationDetails.Progress.State startupProgress;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
 internal static int unloadHandlingEnabled;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static b.Progress.State appDomainProgress;
+internal static CrtImplementationDetails.Progress.State appDomainProgress;
 
 [System.Runtime.CompilerServices.FixedAddressValueType]
-internal static b.Progress.State shutdownProgress;
+internal static CrtImplementationDetails.Progress.State shutdownProgress;
 
 /// <summary>
 /// Capacity of the app-domain exit list in entries. It is set together with the begin and end
@@ -909,9 +909,9 @@ internal static unsafe int OnExitKeepAlive(void* cookie) {
 
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool NeedsInitialization() {
-  // && binds tighter than ||. The result is true when my() holds and ct is false, or when mz()
-  // holds, cv is false and native startup is still uninitialized.
-  return my() && !ct || mz() && !cv && __native_startup_state == __enative_startup_state.__uninitialized;
+  // && binds tighter than ||. The result is true when HasPerProcessInitializers() holds and initializedPerProcess is false, or when HasNativeInitializers()
+  // holds, initializedNative is false and native startup is still uninitialized.
+  return HasPerProcessInitializers() && !initializedPerProcess || HasNativeInitializers() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized;
 }
 
 internal static void ResetUnloadHandling() {
@@ -927,27 +927,27 @@ internal static void ResetFinalizingOnUnload() {
 }
 
 internal static void ResetAppDomainProgress() {
-  appDomainProgress = b.Progress.State.NotStarted;
+  appDomainProgress = CrtImplementationDetails.Progress.State.NotStarted;
 }
 
 internal static void ResetStartupProgress() {
-  startupProgress = b.Progress.State.NotStarted;
+  startupProgress = CrtImplementationDetails.Progress.State.NotStarted;
 }
 
 internal static void ResetShutdownProgress() {
-  shutdownProgress = b.Progress.State.NotStarted;
+  shutdownProgress = CrtImplementationDetails.Progress.State.NotStarted;
 }
 
 internal static void ResetUnloadingProgress() {
-  unloadingProgress = b.Progress.State.NotStarted;
+  unloadingProgress = CrtImplementationDetails.Progress.State.NotStarted;
 }
 
 /// <summary>
-/// The message is stored before nb() runs, so a failure inside nb() is reported with this text.
+/// The message is stored before InitializeNativeAndPerProcess() runs, so a failure inside InitializeNativeAndPerProcess() is reported with this text.
 /// </summary>
-internal static unsafe void FailDefaultDomainInit(b.LanguageSupport* self) {
-  SetErrorString((e*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-  nb();
+internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self) {
+  SetErrorString((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+  InitializeNativeAndPerProcess();
 }
 
 /// <summary>
@@ -955,8 +955,8 @@ internal static unsafe void FailDefaultDomainInit(b.LanguageSupport* self) {
 /// stage.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
-internal static unsafe void HookupDomainEvents(b.LanguageSupport* self) {
-  SetErrorString((e*)self, "The C++ module failed to load during registration for the unload events.\n");
+internal static unsafe void HookupDomainEvents(CrtImplementationDetails.LanguageSupport* self) {
+  SetErrorString((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
   RegisterDomainUnload(new System.EventHandler(OnDomainUnload));
 }
 
@@ -966,20 +966,20 @@ internal static void NotifyAppExit() {
 
 /// <summary>
 /// Tears down process-level state in a fixed order: exit callback first, then the flags. _cexit
-/// runs only while cz is set.
+/// runs only while cexitPending is set.
 /// </summary>
 internal static unsafe int OnProcessExit(void* cookie) {
   _exit_callback();
-  ct = false;
-  // cz is cleared right after _cexit, so a second call skips _cexit.
-  if (cz) {
+  initializedPerProcess = false;
+  // cexitPending is cleared right after _cexit, so a second call skips _cexit.
+  if (cexitPending) {
     _cexit();
     // Resetting the startup state to uninitialized lets NeedsInitialization report a fresh start
     // later.
     __native_startup_state = __enative_startup_state.__uninitialized;
-    cz = false;
+    cexitPending = false;
   }
-  cv = false;
+  initializedNative = false;
   return 0;
 }
 
@@ -995,12 +995,12 @@ internal static void OnDomainUnload(object source, System.EventArgs arguments) {
   if (unloadHandlingEnabled != 0 && System.Threading.Interlocked.Exchange(ref unloadStarted, 1) == 0) {
     // The decrement comes before the exit callback, so whether this caller is the last user is
     // settled before any callback code runs.
-    bool lastUser = System.Threading.Interlocked.Decrement(ref cw) == 0;
+    bool lastUser = System.Threading.Interlocked.Decrement(ref moduleUserCount) == 0;
     _app_exit_callback();
     if (lastUser) {
-      // Only the caller whose decrement reached zero calls ns(). Other users still holding a count
+      // Only the caller whose decrement reached zero calls UninitializeDefaultDomain(). Other users still holding a count
       // are left untouched.
-      ns();
+      UninitializeDefaultDomain();
     }
   }
 }
@@ -1008,16 +1008,16 @@ internal static void OnDomainUnload(object source, System.EventArgs arguments) {
 /// <summary>
 /// Gives back the count taken in StartInitialization and runs the exit callback. Unlike
 /// OnDomainUnload it has no once-only guard, so it must be called only on a path that actually
-/// incremented cw.
+/// incremented moduleUserCount.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
 [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-internal static unsafe void ShutdownOnFailure(b.LanguageSupport* self, System.Exception innerException) {
+internal static unsafe void ShutdownOnFailure(CrtImplementationDetails.LanguageSupport* self, System.Exception innerException) {
   try {
-    bool lastUser = System.Threading.Interlocked.Decrement(ref cw) == 0;
+    bool lastUser = System.Threading.Interlocked.Decrement(ref moduleUserCount) == 0;
     NotifyAppExit();
     if (lastUser) {
-      ns();
+      UninitializeDefaultDomain();
     }
   } catch (System.Exception exception) {
     ThrowNestedModuleException(innerException, exception);
@@ -1032,37 +1032,37 @@ internal static unsafe void ShutdownOnFailure(b.LanguageSupport* self, System.Ex
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
 [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-internal static unsafe void StartInitialization(b.LanguageSupport* self) {
+internal static unsafe void StartInitialization(CrtImplementationDetails.LanguageSupport* self) {
   bool counted = false;
   System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
   try {
     // The message is stored before any work, so a failure at any later step reports at least this
     // text. Later stages overwrite it with their own message.
-    SetErrorString((e*)self, "The C++ module failed to load.\n");
+    SetErrorString((gcroot*)self, "The C++ module failed to load.\n");
     System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
     // The increment sits in a finally block because a thread abort does not interrupt a finally.
-    // cw and counted therefore change together or not at all, and the catch blocks below can trust
+    // moduleUserCount and counted therefore change together or not at all, and the catch blocks below can trust
     // counted.
     try {
     } finally {
-      System.Threading.Interlocked.Increment(ref cw);
+      System.Threading.Interlocked.Increment(ref moduleUserCount);
       counted = true;
     }
-    np(self);
+    InitializeModule(self);
   } catch (System.Exception exception) {
     // The count is given back only if it was taken. Without this check a failure before the
-    // increment would drive cw below its true value.
+    // increment would drive moduleUserCount below its true value.
     if (counted) {
       ShutdownOnFailure(self, exception);
     }
     // The message is read after ShutdownOnFailure has run, so it is whatever text was stored last,
-    // including any stage np reached.
-    ThrowModuleLoadException(GetErrorString((e*)self), exception);
+    // including any stage InitializeModule reached.
+    ThrowModuleLoadException(GetErrorString((gcroot*)self), exception);
   } catch {
     if (counted) {
       ShutdownOnFailure(self, null);
     }
-    ThrowModuleLoadException(GetErrorString((e*)self), (System.Exception)null);
+    ThrowModuleLoadException(GetErrorString((gcroot*)self), (System.Exception)null);
   }
 }
 
@@ -1070,13 +1070,13 @@ internal static unsafe void StartInitialization(b.LanguageSupport* self) {
 /// Pairs with DestructState. Every constructed state must be destructed once so its GCHandle is
 /// released.
 /// </summary>
-internal static unsafe b.LanguageSupport* ConstructState(b.LanguageSupport* self) {
-  AllocErrorHandle((e*)self);
+internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructState(CrtImplementationDetails.LanguageSupport* self) {
+  AllocErrorHandle((gcroot*)self);
   return self;
 }
 
-internal static unsafe void DestructState(b.LanguageSupport* self) {
-  FreeErrorHandle((e*)self);
+internal static unsafe void DestructState(CrtImplementationDetails.LanguageSupport* self) {
+  FreeErrorHandle((gcroot*)self);
 }
 
 /// <summary>
@@ -1084,7 +1084,7 @@ internal static unsafe void DestructState(b.LanguageSupport* self) {
 /// GetErrorString are valid only between those two calls.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
-internal static unsafe e* AllocErrorHandle(e* self) {
+internal static unsafe gcroot* AllocErrorHandle(gcroot* self) {
   // The handle starts with a null target, so GetErrorString returns null until a message is set.
   System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
   *(int*)self = handle.ToInt32();
@@ -1092,7 +1092,7 @@ internal static unsafe e* AllocErrorHandle(e* self) {
 }
 
 [System.Diagnostics.DebuggerStepThroughAttribute]
-internal static unsafe void FreeErrorHandle(e* self) {
+internal static unsafe void FreeErrorHandle(gcroot* self) {
   nint pointer = new System.IntPtr(*(int*)self);
   System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
   handle.Free();
@@ -1104,14 +1104,14 @@ internal static unsafe void FreeErrorHandle(e* self) {
 /// Each call replaces the previous message.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
-internal static unsafe e* SetErrorString(e* self, string message) {
+internal static unsafe gcroot* SetErrorString(gcroot* self, string message) {
   nint pointer = new System.IntPtr(*(int*)self);
   System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
   handle.Target = (object)message;
   return self;
 }
 
-internal static unsafe string GetErrorString(e* self) {
+internal static unsafe string GetErrorString(gcroot* self) {
   nint pointer = new System.IntPtr(*(int*)self);
   System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
   return (string)handle.Target;
@@ -1132,21 +1132,21 @@ internal static unsafe System.ValueType GetAppDomainToken() {
 [System.Diagnostics.DebuggerStepThroughAttribute]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool HasAppDomainToken() {
-  return of() != null;
+  return GetAppDomainTokenObject() != null;
 }
 
 /// <summary>
-/// On first use, or after the token has gone, a new token object is passed to oe and the count
+/// On first use, or after the token has gone, a new token object is passed to SetAppDomainToken and the count
 /// restarts at 0. The increment below then leaves it at 1.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
 internal static unsafe void IncrementAppDomainTokenCount() {
   if (!HasAppDomainToken()) {
     object token = new object();
-    // The old pointer is cleared before oe runs, so nothing stale is visible while the new token
+    // The old pointer is cleared before SetAppDomainToken runs, so nothing stale is visible while the new token
     // is being set up.
     appDomainToken = null;
-    oe(token);
+    SetAppDomainToken(token);
     appDomainTokenCount = 0;
   }
   appDomainTokenCount = appDomainTokenCount + 1;
@@ -1161,7 +1161,7 @@ internal static unsafe void IncrementAppDomainTokenCount() {
 internal static bool LockAppDomainTokenIfExists() {
   bool locked = false;
   if (HasAppDomainToken()) {
-    System.Threading.Monitor.Enter(of());
+    System.Threading.Monitor.Enter(GetAppDomainTokenObject());
     locked = true;
   }
   return locked;
@@ -1172,7 +1172,7 @@ internal static bool LockAppDomainTokenIfExists() {
 internal static bool UnlockAppDomainTokenIfExists() {
   bool unlocked = false;
   if (HasAppDomainToken()) {
-    System.Threading.Monitor.Exit(of());
+    System.Threading.Monitor.Exit(GetAppDomainTokenObject());
     unlocked = true;
   }
   return unlocked;
@@ -1190,14 +1190,14 @@ internal static bool LockAppDomainToken() {
 }
 
 /// <summary>
-/// The count goes down by one per call, and og() runs when it reaches zero. Each call must pair
-/// with an earlier increment, or the count goes negative and og() is never reached.
+/// The count goes down by one per call, and FreeAppDomainToken() runs when it reaches zero. Each call must pair
+/// with an earlier increment, or the count goes negative and FreeAppDomainToken() is never reached.
 /// </summary>
 [System.Diagnostics.DebuggerStepThroughAttribute]
 internal static void DecrementAppDomainTokenCount() {
   appDomainTokenCount = appDomainTokenCount - 1;
   if (appDomainTokenCount == 0) {
-    og();
+    FreeAppDomainToken();
   }
 }
 
@@ -1209,14 +1209,14 @@ internal static unsafe int _initatexit_m() {
   int result = 0;
   if (LockAppDomainToken()) {
     // 128 bytes hold 32 entries of 4-byte function pointers: 128 / 4 = 32, which is the capacity
-    // stored in de.
+    // stored in __exit_list_size.
     System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
     // The block pointer is stored encoded. It has to be passed through _decode_pointer before it
     // is dereferenced or freed.
-    df = (delegate*<void>*)_encode_pointer(block.ToPointer());
+    __onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
     // Begin and end start equal, which means the list is empty.
-    dg = df;
-    de = 32u;
+    __onexitend_m = __onexitbegin_m;
+    __exit_list_size = 32u;
     result = 1;
   }
   return result;
@@ -1240,7 +1240,7 @@ internal static unsafe int _initatexit_app_domain() {
 
 [System.Diagnostics.DebuggerStepThroughAttribute]
 internal static System.ModuleHandle GetModuleHandle() {
-  return typeof(b.ThisModule).Module.ModuleHandle;
+  return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 }
 
 /// <summary>

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal static class Progress
 	{
@@ -55,7 +55,7 @@ namespace b
 [DebugInfoInPDB]
 [MiscellaneousBits(64)]
 [NativeCppClass]
-internal struct e
+internal struct gcroot
 {
 }
 
@@ -80,26 +80,25 @@ internal static readonly System.Action[] appDomainInitializers = {
 };
 
 /// <summary>
-/// ct: the per-process start has run; cv: the native start has run; cz: _cexit is owed; cw: the
-/// users of the module.
+/// Which starts have run, whether _cexit is owed, and how many users hold the module.
 /// </summary>
-internal static bool ct;
+internal static bool initializedPerProcess;
 
-internal static bool cv;
+internal static bool initializedNative;
 
-internal static bool cz;
+internal static bool cexitPending;
 
-internal static int cw;
+internal static int moduleUserCount;
 
 /// <summary>
-/// The process exit list: df and dg, its encoded begin and end, and de, its block's size in 4-byte
-/// slots. Mono cannot load a pointer to a function pointer, so the exit lists are void* here.
+/// The process exit list: its encoded begin and end, and its block's size in 4-byte slots. Mono
+/// cannot load a pointer to a function pointer, so the exit lists are void* here.
 /// </summary>
-internal static uint de;
+internal static uint __exit_list_size;
 
-internal static unsafe void* df;
+internal static unsafe void* __onexitbegin_m;
 
-internal static unsafe void* dg;
+internal static unsafe void* __onexitend_m;
 
 /// <summary>
 /// uint.MaxValue: no reason recorded.
@@ -120,7 +119,7 @@ internal static extern void InitSecurityCookie();
 /// The module initializer.
 /// </summary>
 static unsafe Module1() {
-  b.LanguageSupport state;
+  CrtImplementationDetails.LanguageSupport state;
   ConstructState(&state);
   try {
     StartInitialization(&state);
@@ -129,14 +128,14 @@ static unsafe Module1() {
   }
 }
 
-internal static unsafe void np(b.LanguageSupport* self) {
+internal static unsafe void InitializeModule(CrtImplementationDetails.LanguageSupport* self) {
   if (!CanInitializeManaged()) {
     throw new System.InvalidOperationException("Managed code cannot be initialized under the loader lock.");
   }
   if (System.AppDomain.CurrentDomain.IsDefaultAppDomain()) {
-    FailDefaultDomainInit(self);
+    InitializeDefaultAppDomain(self);
   }
-  SetErrorString((e*)self, "The C++ module failed to load during appdomain initialization.\n");
+  SetErrorString((gcroot*)self, "The C++ module failed to load during appdomain initialization.\n");
   foreach (System.Action initializer in appDomainInitializers) {
     initializer();
   }
@@ -144,36 +143,36 @@ internal static unsafe void np(b.LanguageSupport* self) {
   unloadHandlingEnabled = 1;
 }
 
-internal static void nb() {
+internal static void InitializeNativeAndPerProcess() {
   if (NeedsInitialization()) {
-    if (mz()) {
+    if (HasNativeInitializers()) {
       __native_startup_state = __enative_startup_state.__initializing;
       foreach (System.Action initializer in nativeInitializers) {
         initializer();
       }
       __native_startup_state = __enative_startup_state.__initialized;
-      cv = true;
-      cz = true;
+      initializedNative = true;
+      cexitPending = true;
     }
-    if (my()) {
+    if (HasPerProcessInitializers()) {
       foreach (System.Action initializer in processInitializers) {
         initializer();
       }
-      ct = true;
+      initializedPerProcess = true;
     }
   }
 }
 
-internal static bool my() {
+internal static bool HasPerProcessInitializers() {
   return processInitializers.Length != 0;
 }
 
-internal static bool mz() {
+internal static bool HasNativeInitializers() {
   return nativeInitializers.Length != 0;
 }
 
-internal static unsafe void ns() {
-  if (ct || cv) {
+internal static unsafe void UninitializeDefaultDomain() {
+  if (initializedPerProcess || initializedNative) {
     OnProcessExit(null);
   }
 }
@@ -184,15 +183,15 @@ internal static unsafe void ns() {
 internal static unsafe void _atexit_m(delegate*<void> f) {
   bool locked = LockAppDomainTokenIfExists();
   try {
-    void** begin = (void**)_decode_pointer(df);
-    long count = (void**)_decode_pointer(dg) - begin;
-    if (count * sizeof(void*) >= de * 4L) {
-      de *= 2u;
-      begin = (void**)Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(de * 4L)).ToPointer();
+    void** begin = (void**)_decode_pointer(__onexitbegin_m);
+    long count = (void**)_decode_pointer(__onexitend_m) - begin;
+    if (count * sizeof(void*) >= __exit_list_size * 4L) {
+      __exit_list_size *= 2u;
+      begin = (void**)Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(__exit_list_size * 4L)).ToPointer();
     }
     begin[count] = f;
-    df = _encode_pointer(begin);
-    dg = _encode_pointer(begin + count + 1);
+    __onexitbegin_m = _encode_pointer(begin);
+    __onexitend_m = _encode_pointer(begin + count + 1);
   } finally {
     if (locked) {
       UnlockAppDomainTokenIfExists();
@@ -201,9 +200,9 @@ internal static unsafe void _atexit_m(delegate*<void> f) {
 }
 
 internal static unsafe void _exit_callback() {
-  if (de != 0u) {
-    de = 0u;
-    RunExitList(ref df, ref dg);
+  if (__exit_list_size != 0u) {
+    __exit_list_size = 0u;
+    RunExitList(ref __onexitbegin_m, ref __onexitend_m);
   }
 }
 
@@ -231,7 +230,7 @@ internal static unsafe void RunExitList(ref void* encodedBegin, ref void* encode
   DecrementAppDomainTokenCount();
 }
 
-internal static object of() {
+internal static object GetAppDomainTokenObject() {
   System.ValueType handle = GetAppDomainToken();
   return handle == null ? null : ((GCHandle)handle).Target;
 }
@@ -239,21 +238,21 @@ internal static object of() {
 /// <summary>
 /// Keeps token in a new GCHandle: its one caller has cleared appDomainToken first.
 /// </summary>
-internal static unsafe void oe(object token) {
+internal static unsafe void SetAppDomainToken(object token) {
   appDomainToken = GCHandle.ToIntPtr(GCHandle.Alloc(token)).ToPointer();
 }
 
-internal static unsafe void og() {
+internal static unsafe void FreeAppDomainToken() {
   GCHandle.FromIntPtr((System.IntPtr)appDomainToken).Free();
   appDomainToken = null;
 }
 
 public static partial void ThrowModuleLoadException(string message, System.Exception inner) {
-  throw new b.ModuleLoadException(message, inner);
+  throw new CrtImplementationDetails.ModuleLoadException(message, inner);
 }
 
 public static partial void ThrowNestedModuleException(System.Exception outer, System.Exception inner) {
-  throw new b.ModuleLoadException("The cleanup after the C++ module failed to load failed too.\n", outer, inner);
+  throw new CrtImplementationDetails.ModuleLoadException("The cleanup after the C++ module failed to load failed too.\n", outer, inner);
 }
 
 public static partial void RegisterDomainUnload(System.EventHandler handler) {

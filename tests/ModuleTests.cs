@@ -24,8 +24,8 @@ public unsafe class ModuleTests
 	/// </summary>
 	private static void WithNewExitList(System.Action body)
 	{
-		void* begin = Module1.df, end = Module1.dg;
-		uint size = Module1.de;
+		void* begin = Module1.__onexitbegin_m, end = Module1.__onexitend_m;
+		uint size = Module1.__exit_list_size;
 		Assert.Equal(1, Module1._initatexit_m());
 		try
 		{
@@ -34,17 +34,17 @@ public unsafe class ModuleTests
 		finally
 		{
 			Module1._exit_callback();
-			Module1.df = begin;
-			Module1.dg = end;
-			Module1.de = size;
+			Module1.__onexitbegin_m = begin;
+			Module1.__onexitend_m = end;
+			Module1.__exit_list_size = size;
 		}
 	}
 
-	private static int ExitListCount() => (int)((long)Module1._decode_pointer(Module1.dg) - (long)Module1._decode_pointer(Module1.df)) / sizeof(void*);
+	private static int ExitListCount() => (int)((long)Module1._decode_pointer(Module1.__onexitend_m) - (long)Module1._decode_pointer(Module1.__onexitbegin_m)) / sizeof(void*);
 
 	private static void Start()
 	{
-		b.LanguageSupport state;
+		CrtImplementationDetails.LanguageSupport state;
 		Module1.ConstructState(&state);
 		try
 		{
@@ -59,9 +59,9 @@ public unsafe class ModuleTests
 	[Fact]
 	public void ModuleHasStarted()
 	{
-		Assert.Equal(1, Module1.cw);
+		Assert.Equal(1, Module1.moduleUserCount);
 		Assert.Equal(1, Module1.unloadHandlingEnabled);
-		Assert.True(Module1.ct && Module1.cv && Module1.cz);
+		Assert.True(Module1.initializedPerProcess && Module1.initializedNative && Module1.cexitPending);
 		Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
 		Assert.Equal(32u, Module1.__exit_list_size_app_domain);
 		Assert.Equal(3, ExitListCount());
@@ -74,10 +74,10 @@ public unsafe class ModuleTests
 		Module1.__native_dllmain_reason = 1u;
 		try
 		{
-			var error = Assert.Throws<b.ModuleLoadException>(() => Start());
+			var error = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Start());
 			Assert.Equal("The C++ module failed to load.\n", error.Message);
 			Assert.IsType<System.InvalidOperationException>(error.InnerException);
-			Assert.Equal(1, Module1.cw);
+			Assert.Equal(1, Module1.moduleUserCount);
 			Assert.Equal(0u, Module1.__exit_list_size_app_domain);
 		}
 		finally
@@ -114,17 +114,17 @@ public unsafe class ModuleTests
 		try
 		{
 			Assert.False(Module1.NeedsInitialization());
-			Module1.ct = false;
+			Module1.initializedPerProcess = false;
 			Assert.True(Module1.NeedsInitialization());
-			Module1.ct = true;
-			Module1.cv = false;
+			Module1.initializedPerProcess = true;
+			Module1.initializedNative = false;
 			Assert.False(Module1.NeedsInitialization());
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
 			Assert.True(Module1.NeedsInitialization());
 		}
 		finally
 		{
-			Module1.ct = Module1.cv = true;
+			Module1.initializedPerProcess = Module1.initializedNative = true;
 			Module1.__native_startup_state = __enative_startup_state.__initialized;
 		}
 	}
@@ -136,15 +136,15 @@ public unsafe class ModuleTests
 		{
 			Module1.OnDomainUnload(null, null);
 			Assert.Equal(1, Module1.unloadStarted);
-			Assert.Equal(0, Module1.cw);
-			Assert.False(Module1.ct || Module1.cv || Module1.cz);
+			Assert.Equal(0, Module1.moduleUserCount);
+			Assert.False(Module1.initializedPerProcess || Module1.initializedNative || Module1.cexitPending);
 			Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
-			Assert.Equal(0u, Module1.de);
+			Assert.Equal(0u, Module1.__exit_list_size);
 			Assert.Equal(0u, Module1.__exit_list_size_app_domain);
 			Assert.True(Module1.afxCurrentWinApp == null);
 			Assert.True(Module1.appDomainToken == null);
 			Module1.OnDomainUnload(null, null);
-			Assert.Equal(0, Module1.cw);
+			Assert.Equal(0, Module1.moduleUserCount);
 		}
 		finally
 		{
@@ -163,7 +163,7 @@ public unsafe class ModuleTests
 		{
 			Module1.fputs((sbyte*)Marshal.StringToHGlobalAnsi("flushed"), file);
 			Module1.OnProcessExit(null);
-			Assert.False(Module1.cz || Module1.cv || Module1.ct);
+			Assert.False(Module1.cexitPending || Module1.initializedNative || Module1.initializedPerProcess);
 			Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
 			Assert.Equal("flushed", System.IO.File.ReadAllText(path));
 			Module1.__native_startup_state = __enative_startup_state.__initialized;
@@ -173,7 +173,7 @@ public unsafe class ModuleTests
 			Assert.Equal("flushed", System.IO.File.ReadAllText(path));
 		});
 		Module1.fclose(file);
-		Module1.ct = Module1.cv = Module1.cz = true;
+		Module1.initializedPerProcess = Module1.initializedNative = Module1.cexitPending = true;
 	}
 
 	[Fact]
@@ -202,7 +202,7 @@ public unsafe class ModuleTests
 	{
 		int count = Module1.appDomainTokenCount;
 		Assert.True(Module1.LockAppDomainTokenIfExists());
-		Assert.True(System.Threading.Monitor.IsEntered(Module1.of()));
+		Assert.True(System.Threading.Monitor.IsEntered(Module1.GetAppDomainTokenObject()));
 		Assert.True(Module1.UnlockAppDomainTokenIfExists());
 		for (int i = 0; i < count; i++)
 		{
