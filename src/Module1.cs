@@ -1291,11 +1291,11 @@ internal static void MarkEnd() {
 }
 
 internal static unsafe TiXmlElement* GetNextElement(TiXmlNode* self, sbyte* _next) {
-  return xx(self, _next);
+  return NextSiblingElement(self, _next);
 }
 
 internal static unsafe TiXmlElement* GetElementByValue(TiXmlNode* self, sbyte* _value) {
-  return xy(self, _value);
+  return FirstChildElement(self, _value);
 }
 
 /// <summary>
@@ -1446,7 +1446,7 @@ internal static unsafe TiXmlString* AssignString(TiXmlString* self, sbyte* copy)
     end++;
   }
   sbyte* length = (sbyte*)(end - copy);
-  return qc(self, copy, length);
+  return Assign(self, copy, length);
 }
 
 /// <summary>
@@ -1469,11 +1469,11 @@ internal static unsafe void SetValue(TiXmlAttribute* self, sbyte* _value) {
   // The length is taken as a pointer difference and passed on in pointer form. Example: "12.5"
   // gives 4. The terminator is not counted.
   sbyte* length = (sbyte*)(end - _value);
-  qc((TiXmlString*)((nint)self + 24), _value, length);
+  Assign((TiXmlString*)((nint)self + 24), _value, length);
 }
 
 internal static unsafe void Print(TiXmlAttribute* self, _iobuf* cfile, int depth) {
-  qn(self, cfile, depth, 0);
+  Print(self, cfile, depth, 0);
 }
 
 internal static unsafe TiXmlElement* AsElementNode(TiXmlElement* self) {
@@ -1509,7 +1509,7 @@ internal static unsafe sbyte* GetAttribute(TiXmlElement* self, sbyte* name) {
   // The element's attribute set sits 44 bytes into the element. This and the other fixed offsets
   // in this file follow the native layout with 4-byte pointers, so they hold only in a 32-bit
   // process.
-  TiXmlAttribute* attribute = sr((TiXmlAttributeSet*)((nint)self + 44), name);
+  TiXmlAttribute* attribute = FindAttribute((TiXmlAttributeSet*)((nint)self + 44), name);
   if (attribute != null) {
     // The attribute's value string is at offset 24, the same offset SetValue writes to, and the
     // two must stay in step. Its text begins 8 bytes past the block the string points to, as in
@@ -1532,7 +1532,7 @@ internal static unsafe TiXmlNode* CloneElement(TiXmlElement* self) {
     if (memory != null) {
       // The source's value string is read at offset 32, using the same 8-byte text offset as Data.
       sbyte* value = (sbyte*)(*(int*)((nint)self + 32) + 8);
-      clone = rm(memory, value);
+      clone = ConstructElement(memory, value);
     } else {
       clone = null;
     }
@@ -1546,11 +1546,11 @@ internal static unsafe TiXmlNode* CloneElement(TiXmlElement* self) {
     }
   }
 
-  // A failed allocation surfaces here as null. rt is never called with a null target.
+  // A failed allocation surfaces here as null. CopyElement is never called with a null target.
   if (clone == null) {
     return null;
   }
-  rt(self, clone);
+  CopyElement(self, clone);
   return (TiXmlNode*)clone;
 }
 
@@ -1564,7 +1564,7 @@ internal static unsafe TiXmlNode* CloneDocument(TiXmlDocument* self) {
   bool constructed = false;
   try {
     if (memory != null) {
-      clone = rw(memory);
+      clone = ConstructDocument(memory);
     } else {
       clone = null;
     }
@@ -1578,7 +1578,7 @@ internal static unsafe TiXmlNode* CloneDocument(TiXmlDocument* self) {
   if (clone == null) {
     return null;
   }
-  ry(self, clone);
+  CopyDocument(self, clone);
   return (TiXmlNode*)clone;
 }
 
@@ -1591,7 +1591,7 @@ internal static unsafe TiXmlNode* CloneDeclaration(TiXmlDeclaration* self) {
   bool constructed = false;
   try {
     if (memory != null) {
-      clone = qw(memory);
+      clone = ConstructDeclaration(memory);
     } else {
       clone = null;
     }
@@ -1605,12 +1605,12 @@ internal static unsafe TiXmlNode* CloneDeclaration(TiXmlDeclaration* self) {
   if (clone == null) {
     return null;
   }
-  sj(self, clone);
+  CopyDeclaration(self, clone);
   return (TiXmlNode*)clone;
 }
 
 internal static unsafe void DestroyAttributeSet(TiXmlAttributeSet* self) {
-  qp((TiXmlAttribute*)self);
+  DestroyAttribute((TiXmlAttribute*)self);
 }
 
 /// <summary>
@@ -1628,16 +1628,16 @@ internal static bool IsWhiteSpace(sbyte c) {
 /// whitespace returns a pointer to its terminator, not null, so callers must test both null and a
 /// zero byte before reading on. Example: "  &lt;a&gt;" returns a pointer to '&lt;'.
 /// </summary>
-internal static unsafe sbyte* SkipWhiteSpace(sbyte* __unnamed000, TiXmlEncoding encoding) {
-  if (__unnamed000 == null || *__unnamed000 == 0) {
+internal static unsafe sbyte* SkipWhiteSpace(sbyte* p, TiXmlEncoding encoding) {
+  if (p == null || *p == 0) {
     return null;
   }
   // The two branches differ only in UTF-8 mode, where three-byte sequences that begin with 239 are
   // stepped over whole, like whitespace. In any other encoding those bytes are tested one at a
   // time by IsWhiteSpace.
   if (encoding == TiXmlEncoding.TIXML_ENCODING_UTF8) {
-    while (*__unnamed000 != 0) {
-      byte* bytes = (byte*)__unnamed000;
+    while (*p != 0) {
+      byte* bytes = (byte*)p;
       // The && operators short-circuit, so bytes[2] is read only after bytes[1] matched a non-zero
       // value. A 239 just before the terminator never leads to a read past it.
       if (bytes[0] == 239) {
@@ -1647,7 +1647,7 @@ internal static unsafe sbyte* SkipWhiteSpace(sbyte* __unnamed000, TiXmlEncoding 
           // Skipping all three bytes together keeps the cursor on a character boundary. Advancing
           // by one would leave it inside the sequence, and the next test would read a continuation
           // byte as a fresh character.
-          __unnamed000 += 3;
+          p += 3;
           // Control goes back to the loop test, so several of these sequences in a row, or one
           // followed by spaces, are all skipped in one call.
           continue;
@@ -1655,18 +1655,18 @@ internal static unsafe sbyte* SkipWhiteSpace(sbyte* __unnamed000, TiXmlEncoding 
       }
       // A 239 whose tail matches none of the three listed pairs falls through to here. It stops
       // the scan unless IsWhiteSpace accepts it.
-      if (!IsWhiteSpace(*__unnamed000)) {
+      if (!IsWhiteSpace(*p)) {
         break;
       }
-      __unnamed000++;
+      p++;
     }
   } else {
     // The terminator test comes first, so the scan never moves past the end of the string.
-    while (*__unnamed000 != 0 && IsWhiteSpace(*__unnamed000)) {
-      __unnamed000++;
+    while (*p != 0 && IsWhiteSpace(*p)) {
+      p++;
     }
   }
-  return __unnamed000;
+  return p;
 }
 
 /// <summary>

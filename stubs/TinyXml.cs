@@ -146,7 +146,7 @@ internal static unsafe sbyte* Text(void* self, int offset) {
 /// <summary>
 /// Replaces the string's block with a new one holding length characters of copy.
 /// </summary>
-internal static unsafe TiXmlString* qc(TiXmlString* self, sbyte* copy, sbyte* length) {
+internal static unsafe TiXmlString* Assign(TiXmlString* self, sbyte* copy, sbyte* length) {
   int size = (int)(nint)length;
   int* block = (int*)@new((uint)size + 9u);
   block[0] = size;
@@ -173,7 +173,7 @@ internal static unsafe void InitAttribute(TiXmlAttribute* attribute, sbyte* name
 /// <summary>
 /// The element constructor.
 /// </summary>
-internal static unsafe TiXmlElement* rm(TiXmlElement* self, sbyte* value) {
+internal static unsafe TiXmlElement* ConstructElement(TiXmlElement* self, sbyte* value) {
   sbyte empty = 0;
   InitNode((TiXmlNode*)self, ElementNode, value);
   InitAttribute((TiXmlAttribute*)((nint)self + 44), &empty);
@@ -183,7 +183,7 @@ internal static unsafe TiXmlElement* rm(TiXmlElement* self, sbyte* value) {
 /// <summary>
 /// The document constructor.
 /// </summary>
-internal static unsafe TiXmlDocument* rw(TiXmlDocument* self) {
+internal static unsafe TiXmlDocument* ConstructDocument(TiXmlDocument* self) {
   sbyte empty = 0;
   InitNode((TiXmlNode*)self, DocumentNode, &empty);
   AssignString((TiXmlString*)((nint)self + 52), &empty);
@@ -194,7 +194,7 @@ internal static unsafe TiXmlDocument* rw(TiXmlDocument* self) {
 /// <summary>
 /// The declaration constructor.
 /// </summary>
-internal static unsafe TiXmlDeclaration* qw(TiXmlDeclaration* self) {
+internal static unsafe TiXmlDeclaration* ConstructDeclaration(TiXmlDeclaration* self) {
   sbyte empty = 0;
   InitNode((TiXmlNode*)self, DeclarationNode, &empty);
   for (int offset = 44; offset <= 52; offset += 4) {
@@ -206,7 +206,7 @@ internal static unsafe TiXmlDeclaration* qw(TiXmlDeclaration* self) {
 /// <summary>
 /// The attribute's destructor: frees its name and value.
 /// </summary>
-internal static unsafe void qp(TiXmlAttribute* self) {
+internal static unsafe void DestroyAttribute(TiXmlAttribute* self) {
   delete(Link(self, 20));
   delete(Link(self, 24));
 }
@@ -215,7 +215,7 @@ internal static unsafe void qp(TiXmlAttribute* self) {
 /// Prints name="value" to cfile, with the characters that XML reserves written as entities. The DLL
 /// passes 0 for str, the output string, so it is not used.
 /// </summary>
-internal static unsafe void qn(TiXmlAttribute* self, _iobuf* cfile, int depth, int str) {
+internal static unsafe void Print(TiXmlAttribute* self, _iobuf* cfile, int depth, int str) {
   sbyte* equals = stackalloc sbyte[] { (sbyte)'=', (sbyte)'"', 0 };
   PutEncoded(Text(self, 20), cfile);
   fputs(equals, cfile);
@@ -239,7 +239,7 @@ internal static unsafe void PutEncoded(sbyte* text, _iobuf* cfile) {
 /// <summary>
 /// Finds the set's attribute by name.
 /// </summary>
-internal static unsafe TiXmlAttribute* sr(TiXmlAttributeSet* self, sbyte* name) {
+internal static unsafe TiXmlAttribute* FindAttribute(TiXmlAttributeSet* self, sbyte* name) {
   for (TiXmlAttribute* attribute = (TiXmlAttribute*)Link(self, 32); attribute != self; attribute = (TiXmlAttribute*)Link(attribute, 32)) {
     if (strcmp(Text(attribute, 20), name) == 0) {
       return attribute;
@@ -254,7 +254,7 @@ internal static unsafe TiXmlAttribute* sr(TiXmlAttributeSet* self, sbyte* name) 
 /// </summary>
 internal static unsafe void SetAttribute(TiXmlElement* self, sbyte* name, sbyte* value) {
   TiXmlAttributeSet* set = (TiXmlAttributeSet*)((nint)self + 44);
-  TiXmlAttribute* attribute = sr(set, name);
+  TiXmlAttribute* attribute = FindAttribute(set, name);
   if (attribute == null) {
     attribute = (TiXmlAttribute*)@new(36u);
     InitAttribute(attribute, name);
@@ -301,7 +301,7 @@ internal static unsafe void CopyNode(TiXmlNode* self, TiXmlNode* target) {
 /// <summary>
 /// The element's copy into target: value, attributes in order, and children.
 /// </summary>
-internal static unsafe void rt(TiXmlElement* self, TiXmlElement* target) {
+internal static unsafe void CopyElement(TiXmlElement* self, TiXmlElement* target) {
   CopyNode((TiXmlNode*)self, (TiXmlNode*)target);
   void* set = (void*)((nint)self + 44);
   for (void* attribute = Link(set, 32); attribute != set; attribute = Link(attribute, 32)) {
@@ -312,7 +312,7 @@ internal static unsafe void rt(TiXmlElement* self, TiXmlElement* target) {
 /// <summary>
 /// The document's copy into target: the node, then its own fields.
 /// </summary>
-internal static unsafe void ry(TiXmlDocument* self, TiXmlDocument* target) {
+internal static unsafe void CopyDocument(TiXmlDocument* self, TiXmlDocument* target) {
   CopyNode((TiXmlNode*)self, (TiXmlNode*)target);
   for (int offset = 44; offset < 72; offset += 4) {
     if (offset == 52) {
@@ -326,7 +326,7 @@ internal static unsafe void ry(TiXmlDocument* self, TiXmlDocument* target) {
 /// <summary>
 /// The declaration's copy into target: the node, then version, encoding and standalone.
 /// </summary>
-internal static unsafe void sj(TiXmlDeclaration* self, TiXmlDeclaration* target) {
+internal static unsafe void CopyDeclaration(TiXmlDeclaration* self, TiXmlDeclaration* target) {
   CopyNode((TiXmlNode*)self, (TiXmlNode*)target);
   for (int offset = 44; offset <= 52; offset += 4) {
     AssignString((TiXmlString*)((nint)target + offset), Text(self, offset));
@@ -345,11 +345,11 @@ internal static unsafe TiXmlElement* FindElement(TiXmlNode* node, sbyte* value) 
   return null;
 }
 
-internal static unsafe TiXmlElement* xx(TiXmlNode* self, sbyte* value) {
+internal static unsafe TiXmlElement* NextSiblingElement(TiXmlNode* self, sbyte* value) {
   return FindElement((TiXmlNode*)Link(self, 40), value);
 }
 
-internal static unsafe TiXmlElement* xy(TiXmlNode* self, sbyte* value) {
+internal static unsafe TiXmlElement* FirstChildElement(TiXmlNode* self, sbyte* value) {
   return FindElement((TiXmlNode*)Link(self, 24), value);
 }
 }

@@ -21,7 +21,7 @@ public unsafe class XmlTests
 
 	private static string Read(sbyte* text) => Marshal.PtrToStringAnsi((System.IntPtr)text);
 
-	private static TiXmlElement* Element(string value) => Module1.rm((TiXmlElement*)Module1.@new(80u), Text(value));
+	private static TiXmlElement* Element(string value) => Module1.ConstructElement((TiXmlElement*)Module1.@new(80u), Text(value));
 
 	private static sbyte* StringAt(void* node, int offset) => Module1.Data((TiXmlString*)((nint)node + offset));
 
@@ -156,11 +156,11 @@ public unsafe class XmlTests
 	[Fact]
 	public void CloneDocumentAndDeclarationKeepTheirFields()
 	{
-		var document = Module1.rw((TiXmlDocument*)Module1.@new(72u));
+		var document = Module1.ConstructDocument((TiXmlDocument*)Module1.@new(72u));
 		*(int*)((nint)document + 48) = 7;
 		Module1.AssignString((TiXmlString*)((nint)document + 52), Text("bad"));
 		Module1.LinkEndChild((TiXmlNode*)document, (TiXmlNode*)Element("board"));
-		var declaration = Module1.qw((TiXmlDeclaration*)Module1.@new(56u));
+		var declaration = Module1.ConstructDeclaration((TiXmlDeclaration*)Module1.@new(56u));
 		Module1.AssignString((TiXmlString*)((nint)declaration + 44), Text("1.0"));
 		Module1.AssignString((TiXmlString*)((nint)declaration + 52), Text("yes"));
 		var documentClone = Module1.CloneDocument(document);
