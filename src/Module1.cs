@@ -377,12 +377,12 @@ public static extern unsafe AFX_MSGMAP* GetThisMessageMap();
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe ATL.aq* ConstructText(ATL.aq* text);
+public static extern unsafe ATL.CStringT* ConstructText(ATL.CStringT* text);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe void DestroyText(ATL.aq* text);
+public static extern unsafe void DestroyText(ATL.CStringT* text);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -506,7 +506,7 @@ public static extern unsafe LB_Loop_Node* FirstLoopNode(LB_Loop* loop);
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe int FindChar(ATL.aq* text, sbyte ch);
+public static extern unsafe int FindChar(ATL.CStringT* text, sbyte ch);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -599,12 +599,12 @@ public static extern unsafe void SetBoundary(LW_Board* board, double minX, doubl
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe sbyte* GetBuffer(ATL.at* text);
+public static extern unsafe sbyte* GetBuffer(ATL.CSimpleStringT* text);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe ATL.aq* AssignText(ATL.aq* text, ATL.aq* source);
+public static extern unsafe ATL.CStringT* AssignText(ATL.CStringT* text, ATL.CStringT* source);
 /// <summary>
 /// Returns 0 for text that does not start with a number, so "0" and unparseable text cannot be told
 /// apart.
@@ -618,7 +618,7 @@ public static extern unsafe int atoi(sbyte* text);
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe ATL.aq* ConstructText(ATL.aq* text, sbyte* source);
+public static extern unsafe ATL.CStringT* ConstructText(ATL.CStringT* text, sbyte* source);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -659,12 +659,12 @@ public static extern unsafe sbyte* strtok(sbyte* text, sbyte* delimiters);
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe int GetLength(ATL.at* text);
+public static extern unsafe int GetLength(ATL.CSimpleStringT* text);
 [System.Runtime.InteropServices.DllImportAttribute("ProgramNative", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurityAttribute]
 
-public static extern unsafe ATL.aq* AssignText(ATL.aq* text, sbyte* source);
+public static extern unsafe ATL.CStringT* AssignText(ATL.CStringT* text, sbyte* source);
 /// <summary>
 /// Passing 0 as the output length returns the size needed and writes nothing.
 /// </summary>

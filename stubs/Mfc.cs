@@ -236,7 +236,7 @@ namespace ATL
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
 	[NativeCppClass]
-	internal struct aq
+	internal struct CStringT
 	{
 	}
 
@@ -244,7 +244,7 @@ namespace ATL
 	[DebugInfoInPDB]
 	[MiscellaneousBits(64)]
 	[NativeCppClass]
-	internal struct at
+	internal struct CSimpleStringT
 	{
 	}
 }
