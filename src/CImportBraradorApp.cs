@@ -24,11 +24,11 @@ internal static LW_ONE_SIDE_SETTING g_eOneSideMode;
 
 internal static int g_bEnableThroughHolesTwoFaces;
 
-internal static int im;
+internal static int closeMark;
 
-internal static int ik;
+internal static int endMark;
 
-internal static int ip;
+internal static int currentPosition;
 
 /// <summary>
 /// Runs the CWinApp constructor, then puts this class's InitInstance in its slot.

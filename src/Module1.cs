@@ -1283,11 +1283,11 @@ internal static int _AfxInitManaged() {
 }
 
 internal static void MarkClose() {
-  im = ip;
+  closeMark = currentPosition;
 }
 
 internal static void MarkEnd() {
-  ik = ip;
+  endMark = currentPosition;
 }
 
 internal static unsafe TiXmlElement* GetNextElement(TiXmlNode* self, sbyte* _next) {

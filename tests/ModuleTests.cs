@@ -297,10 +297,10 @@ public unsafe class ModuleTests
 	[Fact]
 	public void MarksCopyTheCurrentPosition()
 	{
-		Module1.ip = 7;
+		Module1.currentPosition = 7;
 		Module1.MarkClose();
 		Module1.MarkEnd();
-		Assert.Equal(7, Module1.im);
-		Assert.Equal(7, Module1.ik);
+		Assert.Equal(7, Module1.closeMark);
+		Assert.Equal(7, Module1.endMark);
 	}
 }
