@@ -1062,7 +1062,7 @@ internal static unsafe void StartInitialization(CrtImplementationDetails.Languag
     if (counted) {
       ShutdownOnFailure(self, null);
     }
-    ThrowModuleLoadException(GetErrorString((gcroot*)self), (System.Exception)null);
+    ThrowModuleLoadException(GetErrorString((gcroot*)self), null);
   }
 }
 
@@ -1086,7 +1086,7 @@ internal static unsafe void DestructState(CrtImplementationDetails.LanguageSuppo
 [System.Diagnostics.DebuggerStepThroughAttribute]
 internal static unsafe gcroot* AllocErrorHandle(gcroot* self) {
   // The handle starts with a null target, so GetErrorString returns null until a message is set.
-  System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+  System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
   *(int*)self = handle.ToInt32();
   return self;
 }
@@ -1107,7 +1107,7 @@ internal static unsafe void FreeErrorHandle(gcroot* self) {
 internal static unsafe gcroot* SetErrorString(gcroot* self, string message) {
   nint pointer = new System.IntPtr(*(int*)self);
   System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
-  handle.Target = (object)message;
+  handle.Target = message;
   return self;
 }
 
@@ -1124,7 +1124,7 @@ internal static unsafe string GetErrorString(gcroot* self) {
 internal static unsafe System.ValueType GetAppDomainToken() {
   if (appDomainToken != null) {
     nint pointer = new System.IntPtr(appDomainToken);
-    return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+    return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
   }
   return null;
 }
@@ -1213,7 +1213,7 @@ internal static unsafe int _initatexit_m() {
     System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
     // The block pointer is stored encoded. It has to be passed through _decode_pointer before it
     // is dereferenced or freed.
-    __onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+    __onexitbegin_m = _encode_pointer(block.ToPointer());
     // Begin and end start equal, which means the list is empty.
     __onexitend_m = __onexitbegin_m;
     __exit_list_size = 32u;
@@ -1229,7 +1229,7 @@ internal static unsafe int _initatexit_m() {
 internal static unsafe int _initatexit_app_domain() {
   if (LockAppDomainToken()) {
     System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-    __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
+    __onexitbegin_app_domain = _encode_pointer(block.ToPointer());
     __onexitend_app_domain = __onexitbegin_app_domain;
     __exit_list_size_app_domain = 32u;
   }
