@@ -875,8 +875,7 @@ internal static unsafe PostRawDllMain* InitPostRawDllMain(PostRawDllMain* self) 
 /// </summary>
 internal static unsafe void AttachRawDllMain() {
   RawDllMain(null, 1u, null);
-  delegate*<void> handler = &DetachRawDllMain;
-  _atexit_m(handler);
+  _atexit_m(&DetachRawDllMain);
 }
 
 internal static unsafe void DetachRawDllMain() {
