@@ -40,7 +40,7 @@ public unsafe class ModuleTests
 		}
 	}
 
-	private static int ExitListCount() => (int)((long)Module1._decode_pointer(Module1.__onexitend_m) - (long)Module1._decode_pointer(Module1.__onexitbegin_m)) / sizeof(void*);
+	private static int ExitListCount() => (int)((void**)Module1._decode_pointer(Module1.__onexitend_m) - (void**)Module1._decode_pointer(Module1.__onexitbegin_m));
 
 	private static void Start()
 	{
